@@ -753,6 +753,7 @@ namespace GApis
             this.btnApiParameterPosterior.Text = ">";
             this.btnApiParameterPosterior.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnApiParameterPosterior.UseVisualStyleBackColor = true;
+            this.btnApiParameterPosterior.Click += new System.EventHandler(this.btnApiParameterPosterior_Click);
             // 
             // btnApiParameterAnterior
             // 

@@ -1904,6 +1904,21 @@ namespace GApis
             parameterNavega(sinal, idApi, apiParameter);
 
         }
+
+        private void btnApiParameterPosterior_Click(object sender, EventArgs e)
+        {
+            string sinal = ">";
+            int idApi = int.Parse(txtIdApiCad.Text);
+            int apiParameter = 1;
+
+            if (txtIdApiParameter.Text.ToString() != string.Empty)
+            {
+               apiParameter = short.Parse(txtIdApiParameter.Text.ToString());
+            }
+
+            parameterNavega(sinal, idApi, apiParameter);
+        }
+
         private void btnApiParameterNovo_Click(object sender, EventArgs e)
         {
             int novo = 1;
