@@ -1,5 +1,5 @@
 // SQL Server stand-in for GApis: not SQL Server. Reads an RPC request: the procedure's name and
-// its parameters (Int, SmallInt, TinyInt, BigInt, Bit, VarChar/NVarChar including max, Xml).
+// its parameters (Int, SmallInt, TinyInt, BigInt, Bit, VarChar including max, Xml).
 using System.Buffers.Binary;
 using System.Text;
 
@@ -45,23 +45,14 @@ public sealed class TdsReader
             case 0x26: // INTN
             case 0x68: // BITN
                 at++;
-                return Fixed(type, data[at++]);
-            case 0x30: return Fixed(0x26, 1); // TINYINT
-            case 0x34: return Fixed(0x26, 2); // SMALLINT
-            case 0x38: return Fixed(0x26, 4); // INT
-            case 0x7F: return Fixed(0x26, 8); // BIGINT
-            case 0x32: return Fixed(0x68, 1); // BIT
+                return Number(type, data[at++]);
             case 0xA7: // BIGVARCHAR
-            case 0xAF: // BIGCHAR
-            case 0xE7: // NVARCHAR
-            case 0xEF: // NCHAR
                 {
                     int maxLength = UInt16();
                     at += 5; // collation
-                    var encoding = type >= 0xE7 ? Encoding.Unicode : Ansi;
-                    if (maxLength == 0xFFFF) return Plp(encoding);
+                    if (maxLength == 0xFFFF) return Plp(Ansi);
                     int length = UInt16();
-                    return length == 0xFFFF ? null : Text(encoding, length);
+                    return length == 0xFFFF ? null : Text(Ansi, length);
                 }
             case 0xF1: // XML
                 if (data[at++] != 0) throw new NotSupportedException("The stand-in does not take typed xml.");
@@ -71,7 +62,7 @@ public sealed class TdsReader
         }
     }
 
-    object Fixed(byte type, int length)
+    object Number(byte type, int length)
     {
         var bytes = data.AsSpan(at, length);
         at += length;
