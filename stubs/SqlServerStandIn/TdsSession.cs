@@ -53,7 +53,6 @@ public sealed class TdsSession
                         break;
                     default:
                         reply.Error(50000, $"The stand-in runs only stored procedure calls (TDS message 0x{type:X2}).");
-                        reply.Done(TdsWriter.DoneError, 0);
                         break;
                 }
                 await SendAsync(reply.ToArray());
@@ -70,15 +69,13 @@ public sealed class TdsSession
     {
         var header = new byte[8];
         var message = new MemoryStream();
-        byte type = 0;
         while (true)
         {
             if (!await ReadExactlyAsync(header)) return (0, null);
-            type = header[0];
             var body = new byte[BinaryPrimitives.ReadUInt16BigEndian(header.AsSpan(2)) - 8];
             if (!await ReadExactlyAsync(body)) return (0, null);
             message.Write(body);
-            if ((header[1] & 0x01) != 0) return (type, message.ToArray());
+            if ((header[1] & 0x01) != 0) return (header[0], message.ToArray());
         }
     }
 
@@ -168,7 +165,6 @@ public sealed class TdsSession
         {
             db = null;
             reply.Error(18456, $"Login failed for user '{user}'. {ex.Message}", 14);
-            reply.Done(TdsWriter.DoneError, 0);
             return false;
         }
 
@@ -194,7 +190,6 @@ public sealed class TdsSession
         catch (NotSupportedException ex)
         {
             reply.Error(50000, ex.Message);
-            reply.Done(TdsWriter.DoneError, 0);
             return;
         }
 
@@ -205,7 +200,6 @@ public sealed class TdsSession
             if (name == null)
             {
                 reply.Error(2812, $"Could not find stored procedure '{procedure}'.");
-                reply.Done(TdsWriter.DoneError, 0);
                 return;
             }
             await using var cmd = db.CreateCommand();
@@ -227,7 +221,6 @@ public sealed class TdsSession
         catch (MySqlException ex)
         {
             reply.Error(ex.Number, ex.Message);
-            reply.Done(TdsWriter.DoneError, 0);
         }
     }
 

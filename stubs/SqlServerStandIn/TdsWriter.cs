@@ -28,6 +28,7 @@ public sealed class TdsWriter
         Int64(rows);
     }
 
+    // ERROR, then the DONE that ends the failed answer.
     public void Error(int number, string message, byte severity = 16)
     {
         var body = new TdsWriter();
@@ -40,6 +41,7 @@ public sealed class TdsWriter
         body.BVarChar("");
         body.Int32(0);
         Token(0xAA, body);
+        Done(DoneError, 0);
     }
 
     public void EnvChange(byte type, string value)
