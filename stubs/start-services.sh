@@ -7,6 +7,7 @@ set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 database=${1:-gapis}
 port=${STANDIN_PORT:-1433}
+listening() { (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; }
 
 if ! mariadb-admin ping --silent >/dev/null 2>&1; then
     service mariadb start >/dev/null
@@ -20,11 +21,11 @@ fi
 mariadb -e "CREATE USER IF NOT EXISTS 'gapis'@'localhost' IDENTIFIED BY 'gapis';
             GRANT ALL ON \`$database\`.* TO 'gapis'@'localhost';"
 
-if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
+if ! listening; then
     dotnet build "$here/SqlServerStandIn" -c Release -o "$here/SqlServerStandIn/bin/out" >/dev/null
     nohup dotnet "$here/SqlServerStandIn/bin/out/SqlServerStandIn.dll" >"$here/SqlServerStandIn/bin/standin.log" 2>&1 &
     for _ in $(seq 50); do
-        (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break
+        listening && break
         sleep 0.2
     done
 fi
