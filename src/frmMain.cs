@@ -163,6 +163,7 @@ namespace GApis
         {
             int idUsuario = 0;
             string senha = string.Empty;
+            bool mantemSenha = false;
             string login = txtLoginCad.Text.Trim();
             string nome = txtNomeCad.Text.Trim();
             string stringConnection = txtStringConexao.Text;
@@ -175,6 +176,7 @@ namespace GApis
                 {
                     /* Altera usuário. Não vai fortar alterar a senha*/
                     senha = string.Empty;
+                    mantemSenha = true;
                 }
                 else
                 {
@@ -213,9 +215,9 @@ namespace GApis
                 }
             }
 
-            // Login, name and password are all required, so every save hashes and stores a
-            // password.
-            if (login.Trim() == string.Empty || nome.Trim() == string.Empty || senha.Trim() == string.Empty)
+            // Login, name and password are all required, except the password on an edit with a
+            // blank password pair, which keeps the stored hash.
+            if (login.Trim() == string.Empty || nome.Trim() == string.Empty || (senha.Trim() == string.Empty && !mantemSenha))
             {
                 MessageBox.Show("Por favor, preencha todos os dados", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -229,8 +231,9 @@ namespace GApis
             }
 
             HashHelperDTO hashHelper = new HashHelperDTO();
-            // The hash is computed before confirmation, from the trimmed password.
-            string senhaHash = hashHelper.GerarHash(senha);
+            // The hash is computed before confirmation, from the trimmed password. An empty hash
+            // leaves the stored one in place.
+            string senhaHash = mantemSenha ? string.Empty : hashHelper.GerarHash(senha);
 
             if (MessageBox.Show("Confirma gravação do usuário?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
@@ -393,7 +396,8 @@ namespace GApis
                 senha = txtSenha.Text.Trim();
 
                 HashHelperDTO hashHelper = new HashHelperDTO();
-                // The typed password is hashed here. The comparison below is between two hashes.
+                // The salted hash of the typed password goes into the search DTO, where it filters
+                // nothing. The stored hash is checked below against the typed password itself.
                 string senhaHashTeste = hashHelper.GerarHash(senha);
                 
                 // Dados de teste de consistência
@@ -421,7 +425,7 @@ namespace GApis
                         
                         // Each returned row overwrites the registration fields, and the last one
                         // decides _isUsuarioLogado.
-                        if (hashHelper.ValidarSenha(senhaHashBD, senhaHashTeste))
+                        if (hashHelper.ValidarSenha(senhaHashBD, senha))
                         {
                             MessageBox.Show("Usuário logado com sucesso", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             _isUsuarioLogado = true;
@@ -793,15 +797,20 @@ namespace GApis
             {
                 if (rbEmExecucaoSim.Checked == true && tmrDemandaAutomatica.Enabled == false)
                 {
-                    if (MessageBox.Show("Inicia a demanda automática?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    // Timer.Interval is in milliseconds, matching the "ms" label, and must be above
+                    // 0. An empty box or 0 does not start the timer, and the radios go back to "Não".
+                    if (int.TryParse(txtTempoBuscaDemanda.Text, out int tempoBuscaDemanda) && tempoBuscaDemanda > 0 &&
+                        MessageBox.Show("Inicia a demanda automática?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        // Timer.Interval is in milliseconds, matching the "ms" label. KeyPress
-                        // allows only digits, but an empty box still makes int.Parse throw here.
-                        tmrDemandaAutomatica.Interval = int.Parse(txtTempoBuscaDemanda.Text);
+                        tmrDemandaAutomatica.Interval = tempoBuscaDemanda;
                         tmrDemandaAutomatica.Enabled = true;
                     }
                     else
                     {
+                        if (tempoBuscaDemanda < 1)
+                        {
+                            MessageBox.Show("Informe o tempo de busca da demanda, maior que 0 ms.", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                        }
                         tmrDemandaAutomatica.Enabled = false;
                         // Setting these radios raises their CheckedChanged handlers again. The
                         // timer is already disabled, so rbEmExecucaoNao_CheckedChanged has nothing
@@ -853,9 +862,8 @@ namespace GApis
 
             try
             {
-                // A new connection is opened on each test and disposed right after. Exceptions are
-                // rethrown to the caller, so a bad string surfaces as an unhandled error rather
-                // than a false result.
+                // A new connection is opened on each test and disposed right after. A string that
+                // is bad or does not reach the database gives false.
                 _minhaConexao = new ConexaoDAL();
                 _minhaConexao.conectaBD(stringConnection);
 
@@ -868,9 +876,6 @@ namespace GApis
             catch (Exception)
             {
                 retorno = false;
-                // The rethrow means callers never get false from a failed connection attempt, only
-                // from a connection that does not pass the check above.
-                throw;
             }
 
             return retorno;
@@ -956,8 +961,7 @@ namespace GApis
             grbDataBase.Enabled = false;
             grbDataBase.Visible = false;
 
-            // The database panel is shown only when the test fails. When the test throws, the
-            // exception goes to the caller instead.
+            // The database panel is shown only when the test fails.
             if (!testarConexaoBD())
             {
                 grbDataBase.Enabled = true;
@@ -1136,10 +1140,18 @@ namespace GApis
                     }
                 }
 
-                // Posiciona o foco da grid na primeira linha
+                // Posiciona o foco da grid na linha da api informada, ou na primeira linha
                 if (dgvApi.Rows.Count > 0)
                 {
-                    dgvApi.Rows[0].Selected = true;
+                    int linha = 0;
+                    foreach (DataGridViewRow row in dgvApi.Rows)
+                    {
+                        if (row.Cells[0].Value.ToString() == _idApi.ToString())
+                        {
+                            linha = row.Index;
+                        }
+                    }
+                    dgvApi.Rows[linha].Selected = true;
                 }
 
                 dgvApi.Refresh();
@@ -1333,6 +1345,8 @@ namespace GApis
             if (_action.ToString().ToUpper() == "A")
             {
                 limparGrbApiCad();
+                // A new API starts as "Ativa". An edited one keeps the flag that apiLoad set.
+                cbIsAtivoApiCad.SelectedIndex = 1;
             }
             else
             {
@@ -1347,9 +1361,6 @@ namespace GApis
             txtEndPointApiCad.Enabled = true;
             cbMetodoApiCad.Enabled = true;
             cbIsAtivoApiCad.Enabled = true;
-            // New and edited APIs both start as "Ativa". On edit this overrides the loaded flag
-            // until the user changes it.
-            cbIsAtivoApiCad.SelectedIndex = 1;
             cbIsConstroiCorpo.Enabled = true;
             txtOrdemApiCad.Enabled = true;
             txtCorpoApiCad.Enabled = true;
@@ -1593,6 +1604,7 @@ namespace GApis
             string stringConnection = txtStringConexao.Text;
 
             ApiHeaderDTO apiHeaderDTO = new ApiHeaderDTO();
+            apiHeaderDTO.IdApi = _idApi;
             ApiHeaderBLL apiHeaderBLL = new ApiHeaderBLL();
             DataTable DTApiHeader = apiHeaderBLL.ApiHeaderQtde(stringConnection, _idApi);
 
@@ -1754,9 +1766,8 @@ namespace GApis
             RetornoApiDemandaDTO retornoApiDemandaDTO = new RetornoApiDemandaDTO();
             RetornoApiDemandaBLL retornoApiDemandaBLL = new RetornoApiDemandaBLL();
 
-            // One DTO instance is reused for every row in the loop. Fields that are only assigned
-            // when the column is non-empty (ids, dates, ordem, flags, XML) keep the previous row's
-            // value when the current row leaves them blank.
+            // Each row gets a new DTO in the loop, so fields that are only assigned when the column
+            // is non-empty (ids, dates, ordem, flags, XML) never keep the previous row's value.
             ApiDemandaComunicaDTO apiDemandaComunicaDTO = new ApiDemandaComunicaDTO();
             ApiDemandaComunicaBLL apiDemandaComunicaBLL = new ApiDemandaComunicaBLL();
             
@@ -1772,6 +1783,7 @@ namespace GApis
             {
                 foreach (DataRow dr in DTApiDemandaComunica.Rows)
                 {
+                    apiDemandaComunicaDTO = new ApiDemandaComunicaDTO();
                     DateTime dataAvulsa = DateTime.Now;
                     // The timestamp is captured once per row, so the CALL and RET. lines of the
                     // same demand carry the same time even if the call takes long.

@@ -80,7 +80,8 @@ BEGIN
         INSERT INTO usuario (login, nome, senhaHash) VALUES (login, nome, senhaHash);
         SET vId = LAST_INSERT_ID();
     ELSE
-        UPDATE usuario u SET u.login = login, u.nome = nome, u.senhaHash = senhaHash WHERE u.idUsuario = idUsuario;
+        UPDATE usuario u SET u.login = login, u.nome = nome, u.senhaHash = COALESCE(NULLIF(senhaHash, ''), u.senhaHash)
+         WHERE u.idUsuario = idUsuario;
     END IF;
     SELECT vId AS idUsuario;
 END$$

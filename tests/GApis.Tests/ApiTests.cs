@@ -1,5 +1,6 @@
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using GApis.Code.BLL;
 using GApis.Code.DTO;
 using Xunit;
@@ -46,6 +47,22 @@ namespace GApis.Tests
             Assert.All(porMetodo.Rows.Cast<DataRow>(), r => Assert.Equal("DELETE", r["metodo"]));
             Assert.Contains(id, Ids(apiBLL.apiSelectAll(StringConexao, new ApiDTO { IsAtivo = true }), "idApi"));
             Assert.DoesNotContain(id, Ids(apiBLL.apiSelectAll(StringConexao, new ApiDTO { IsAtivo = false }), "idApi"));
+        }
+
+        [Fact]
+        public void ApiPreparAddOrEdit_EditarEGravarMantemApiInativa()
+        {
+            int idApi = IncluirApi("http://127.0.0.1/inativa", isAtivo: false);
+            using (var form = Form())
+            {
+                Chamar(form, "ListBoxMetodoPopular");
+                Chamar(form, "apiLoad", (ushort)idApi);
+                form.apiPreparAddOrEdit('E');
+                Assert.Equal("Inativa", Campo<ComboBox>(form, "cbIsAtivoApiCad").Text);
+
+                form.apiSave((ushort)idApi);
+            }
+            Assert.Equal("False", apiBLL.apiSelectAll(StringConexao, new ApiDTO { IdApi = idApi }).Rows[0]["isAtivo"].ToString());
         }
 
         [Fact]

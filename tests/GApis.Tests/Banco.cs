@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -23,5 +24,18 @@ namespace GApis.Tests
         public static int Primeiro(DataTable dados) => Convert.ToInt32(dados.Rows[0][0]);
 
         public static int[] Ids(DataTable dados, string coluna) => dados.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[coluna])).ToArray();
+
+        // frmMain's controls and private methods, reached the way its own handlers reach them.
+        public static T Campo<T>(frmMain form, string nome) => (T)typeof(frmMain).GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        public static object Chamar(frmMain form, string nome, params object[] argumentos) =>
+            typeof(frmMain).GetMethod(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, argumentos);
+
+        public static frmMain Form()
+        {
+            var form = new frmMain();
+            Campo<System.Windows.Forms.TextBox>(form, "txtStringConexao").Text = StringConexao;
+            return form;
+        }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using GApis.Code.BLL;
 using GApis.Code.DTO;
@@ -24,19 +23,17 @@ namespace GApis.Tests
         // What the timer does on each tick: frmMain.ApiDemandaExecuta, with the connection string in its box.
         static string ExecutarDemandas()
         {
-            using (var form = new frmMain())
+            using (var form = Form())
             {
-                TextBox Campo(string nome) => (TextBox)typeof(frmMain).GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                Campo("txtStringConexao").Text = StringConexao;
-                typeof(frmMain).GetMethod("ApiDemandaExecuta", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
-                return Campo("txtLog").Text;
+                Chamar(form, "ApiDemandaExecuta");
+                return Campo<TextBox>(form, "txtLog").Text;
             }
         }
 
         [Fact]
         public void ApiDemandaExecuta_ChamaAApiEGravaORetorno()
         {
-            using (var servidor = new ServidorHttp(200, "{\"status\":\"ok\",\"total\":2}"))
+            using (var servidor = new ServidorHttp(200, "{\"status\":\"ok\",\"total\":2,\"cidade\":\"São Paulo\"}"))
             {
                 string caminho = "/" + Nome("pedido");
                 int idApi = ApiTests.IncluirApi(servidor.Url.TrimEnd('/') + caminho, idMetodo: 2);
@@ -51,11 +48,12 @@ namespace GApis.Tests
                 Assert.StartsWith("application/json", pedido.ContentType);
 
                 DataRow demanda = demandaBLL.ApiDemandaComunicaBLLSelectAll(StringConexao, idDemanda, null, null).Rows[0];
-                Assert.Equal(("True", "OK", "{\"status\":\"ok\",\"total\":2}"),
+                Assert.Equal(("True", "200", "{\"status\":\"ok\",\"total\":2,\"cidade\":\"São Paulo\"}"),
                     (demanda["isDemandaAtendida"].ToString(), demanda["codigoRetorno"].ToString(), demanda["corpoRetorno"].ToString()));
                 Assert.IsType<DateTime>(demanda["dataDemandaAtendida"]);
                 var xml = System.Xml.Linq.XDocument.Parse(demanda["corpoRetornoXml"].ToString());
                 Assert.Equal("2", xml.Root.Element("total").Value);
+                Assert.Equal("São Paulo", xml.Root.Element("cidade").Value);
                 Assert.DoesNotContain(idDemanda, Pendentes());
             }
         }
@@ -77,8 +75,11 @@ namespace GApis.Tests
         [Fact]
         public void ApiDemandaExecuta_NotFoundDeixaADemandaPendente()
         {
+            using (var atende = new ServidorHttp(200, "{\"ok\":1}"))
             using (var servidor = new ServidorHttp(404, "{\"erro\":\"nada\"}"))
             {
+                // An answered demand just before it leaves nothing of its answer on this one.
+                Demandar(ApiTests.IncluirApi(atende.Url), null);
                 int idApi = ApiTests.IncluirApi(servidor.Url + Nome("falta"));
                 int idDemanda = Demandar(idApi, null);
 
@@ -86,8 +87,26 @@ namespace GApis.Tests
 
                 Assert.Contains("RET.||NotFound||", log);
                 DataRow demanda = demandaBLL.ApiDemandaComunicaBLLSelectAll(StringConexao, idDemanda, null, null).Rows[0];
-                Assert.Equal(("False", ""), (demanda["isDemandaAtendida"].ToString(), demanda["codigoRetorno"].ToString()));
+                Assert.Equal(("False", "", ""), (demanda["isDemandaAtendida"].ToString(), demanda["codigoRetorno"].ToString(), demanda["corpoRetornoXml"].ToString()));
                 Assert.Contains(idDemanda, Pendentes());
+            }
+        }
+
+        [Fact]
+        public void ConsomeApi_EnviaCadaParametroComSeuNome()
+        {
+            using (var servidor = new ServidorHttp(200, "{}"))
+            {
+                int idApi = ApiTests.IncluirApi(servidor.Url);
+                var parameterBLL = new ApiParameterBLL();
+                foreach (var (nome, valor) in new[] { ("cidade", "Recife"), ("uf", "PE") })
+                    parameterBLL.apiParameterSave(StringConexao, new ApiParameterDTO { IdApiParameter = 0, IdApi = idApi, ContentType = "text/plain", ParameterName = nome, ParameterValue = valor });
+
+                var retorno = new RetornoApiDemandaBLL().ConsomeApi(StringConexao,
+                    new ApiDemandaComunicaDTO { IdApi = idApi, IdMetodo = 1, EndPoint = servidor.Url, NomeApi = "parametros" });
+
+                Assert.Equal("OK", retorno.Status);
+                Assert.Equal("?cidade=Recife&uf=PE", servidor.Pedidos["/"].Consulta);
             }
         }
     }

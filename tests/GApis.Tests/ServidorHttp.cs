@@ -16,7 +16,7 @@ namespace GApis.Tests
     {
         public sealed class Pedido
         {
-            public string Metodo, ContentType, Corpo;
+            public string Metodo, ContentType, Corpo, Consulta;
             public WebHeaderCollection Headers;
         }
 
@@ -51,7 +51,7 @@ namespace GApis.Tests
                 {
                     Pedidos[pedido.Url.AbsolutePath] = new Pedido
                     {
-                        Metodo = pedido.HttpMethod, ContentType = pedido.ContentType,
+                        Metodo = pedido.HttpMethod, ContentType = pedido.ContentType, Consulta = pedido.Url.Query,
                         Corpo = leitor.ReadToEnd(), Headers = (WebHeaderCollection)pedido.Headers,
                     };
                 }

@@ -50,14 +50,18 @@ namespace GApis.Tests
         {
             var hashHelper = new HashHelperDTO();
             string login = Nome("log");
-            Incluir(login, hashHelper.GerarHash("segredo"));
+            string senhaHash = hashHelper.GerarHash("segredo");
+            Incluir(login, senhaHash);
 
             // As btnSenhaValidar_Click asks: login and the typed password's hash; the hash does not filter.
-            DataRow certa = usuarioBLL.UsuarioSelectAll(StringConexao, new UsuarioDTO(0, login, null, hashHelper.GerarHash("segredo"))).Rows[0];
-            Assert.True(hashHelper.ValidarSenha(certa["senhaHash"].ToString(), hashHelper.GerarHash("segredo")));
+            DataRow linha = usuarioBLL.UsuarioSelectAll(StringConexao, new UsuarioDTO(0, login, null, hashHelper.GerarHash("errada"))).Rows[0];
+            Assert.True(hashHelper.ValidarSenha(linha["senhaHash"].ToString(), "segredo"));
+            Assert.False(hashHelper.ValidarSenha(linha["senhaHash"].ToString(), "errada"));
 
-            DataTable errada = usuarioBLL.UsuarioSelectAll(StringConexao, new UsuarioDTO(0, login, null, hashHelper.GerarHash("errada")));
-            Assert.False(hashHelper.ValidarSenha(errada.Rows[0]["senhaHash"].ToString(), hashHelper.GerarHash("errada")));
+            // Salted: the same password never gives the same hash twice.
+            Assert.NotEqual(senhaHash, hashHelper.GerarHash("segredo"));
+            // A hash stored before salting (SHA-256 in hex) still logs in.
+            Assert.True(hashHelper.ValidarSenha("a36cac71d1a44a1593a22d98403455bd2d6f737e465c4cf3fcead29381a08335", "segredo"));
         }
 
         [Fact]

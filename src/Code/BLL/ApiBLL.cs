@@ -31,11 +31,14 @@ namespace GApis.Code.BLL
                 dtConsulta = new DataTable("Resultado");
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 da.Fill(dtConsulta);
-                _minhaConexao.Dispose();
             }
             catch (Exception)
             {
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
 
             return dtConsulta;
@@ -82,12 +85,15 @@ namespace GApis.Code.BLL
                 dtConsulta = new DataTable("Resultado");
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 da.Fill(dtConsulta);
-                _minhaConexao.Dispose();
             }
             catch (Exception erro)
             {
                 MessageBox.Show("Erro na pesquisa de api(s) - " + erro.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
 
             return dtConsulta;
@@ -112,12 +118,15 @@ namespace GApis.Code.BLL
                 dtConsulta = new DataTable("Resultado");
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 da.Fill(dtConsulta);
-                _minhaConexao.Dispose();
             }
             catch (Exception erro)
             {
                 MessageBox.Show("Erro na navegação da(s) api(s) - " + erro.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
 
             return dtConsulta;
@@ -149,13 +158,15 @@ namespace GApis.Code.BLL
                 dtConsulta = new DataTable("Resultado");
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 da.Fill(dtConsulta);
-
-                _minhaConexao.Dispose();
             }
             catch (Exception erro)
             {
                 MessageBox.Show("Erro na gravação da api - " + erro.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
 
             return dtConsulta;

@@ -45,12 +45,15 @@ namespace GApis.Code.BLL
                 dtConsulta = new DataTable("Resultado");
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 da.Fill(dtConsulta);
-                _minhaConexao.Dispose();
             }
             catch (Exception erro)
             {
                 MessageBox.Show("Erro no gerador de demanda de api(s) - " + erro.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
 
             return dtConsulta;
@@ -115,13 +118,15 @@ namespace GApis.Code.BLL
                 dtConsulta = new DataTable("Resultado");
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 da.Fill(dtConsulta);
-
-                _minhaConexao.Dispose();
             }
             catch (Exception erro)
             {
                 MessageBox.Show("Erro na gravação do cabeçalho da api - " + erro.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
 
             return dtConsulta;

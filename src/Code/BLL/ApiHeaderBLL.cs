@@ -41,14 +41,15 @@ namespace GApis.Code.BLL
                 cmd.CommandTimeout = 0;
                 dados = new DataTable("Resultado");
                 new SqlDataAdapter(cmd).Fill(dados);
-                // Disposal happens only on success; when Fill throws, this line is skipped before
-                // the rethrow.
-                _minhaConexao.Dispose();
             }
             catch (Exception)
             {
                 // Rethrows with the original stack trace; the caller must handle the error.
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
             return dados;
 
@@ -78,7 +79,6 @@ namespace GApis.Code.BLL
                 cmd.CommandTimeout = 0;
                 dados = new DataTable("Resultado");
                 new SqlDataAdapter(cmd).Fill(dados);
-                _minhaConexao.Dispose();
             }
             catch (Exception ex)
             {
@@ -86,6 +86,10 @@ namespace GApis.Code.BLL
                 // before the exception propagates.
                 MessageBox.Show("Erro na pesquisa de api(s) - " + ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
             return dados;
         }
@@ -113,12 +117,15 @@ namespace GApis.Code.BLL
                 cmd.CommandTimeout = 0;
                 dados = new DataTable("Resultado");
                 new SqlDataAdapter(cmd).Fill(dados);
-                _minhaConexao.Dispose();
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Erro na navegação do(s) cabeçalho(s) da(s) api(s) - " + ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
             return dados;
         }
@@ -149,12 +156,15 @@ namespace GApis.Code.BLL
                 cmd.CommandTimeout = 0;
                 dados = new DataTable("Resultado");
                 new SqlDataAdapter(cmd).Fill(dados);
-                _minhaConexao.Dispose();
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Erro na gravação do cabeçalho da api - " + ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
             return dados;
         }
@@ -179,12 +189,15 @@ namespace GApis.Code.BLL
                 cmd.CommandTimeout = 0;
                 dados = new DataTable("Resultado");
                 new SqlDataAdapter(cmd).Fill(dados);
-                _minhaConexao.Dispose();
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Erro na exclusão do cabeçalho da api - " + ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
             return dados;
         }

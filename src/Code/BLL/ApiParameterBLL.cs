@@ -40,12 +40,14 @@ namespace GApis.Code.BLL
                 cmd.CommandTimeout = 0;
                 dados = new DataTable("Resultado");
                 new SqlDataAdapter(cmd).Fill(dados);
-                // Skipped when Fill throws, leaving the connection to be disposed elsewhere.
-                _minhaConexao.Dispose();
             }
             catch (Exception)
             {
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
             return dados;
 
@@ -74,7 +76,6 @@ namespace GApis.Code.BLL
                 cmd.CommandTimeout = 0;
                 dados = new DataTable("Resultado");
                 new SqlDataAdapter(cmd).Fill(dados);
-                _minhaConexao.Dispose();
             }
             catch (Exception ex)
             {
@@ -82,6 +83,10 @@ namespace GApis.Code.BLL
                 // two messages.
                 MessageBox.Show("Erro na pesquisa de api(s) - " + ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
             return dados;
         }
@@ -109,7 +114,6 @@ namespace GApis.Code.BLL
                 cmd.CommandTimeout = 0;
                 dados = new DataTable("Resultado");
                 new SqlDataAdapter(cmd).Fill(dados);
-                _minhaConexao.Dispose();
             }
             catch (Exception ex)
             {
@@ -117,6 +121,10 @@ namespace GApis.Code.BLL
                 // which table failed.
                 MessageBox.Show("Erro na navegação do(s) cabeçalho(s) da(s) api(s) - " + ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
             return dados;
         }
@@ -150,12 +158,15 @@ namespace GApis.Code.BLL
                 cmd.CommandTimeout = 0;
                 dados = new DataTable("Resultado");
                 new SqlDataAdapter(cmd).Fill(dados);
-                _minhaConexao.Dispose();
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Erro na gravação do parametro da api - " + ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
             return dados;
         }
@@ -180,12 +191,15 @@ namespace GApis.Code.BLL
                 cmd.CommandTimeout = 0;
                 dados = new DataTable("Resultado");
                 new SqlDataAdapter(cmd).Fill(dados);
-                _minhaConexao.Dispose();
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Erro na exclusão do parametro da api - " + ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
             return dados;
         }

@@ -39,13 +39,16 @@ namespace GApis.Code.BLL
                 cmd.CommandTimeout = 0;
                 dados = new DataTable("Resultado");
                 new SqlDataAdapter(cmd).Fill(dados);
-                _minhaConexao.Dispose();
             }
             catch (Exception ex)
             {
                 // Shown before rethrowing, so the caller still receives the exception.
                 MessageBox.Show("Erro na pesquisa de métodos - "  + ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
             return dados;
         } 

@@ -104,23 +104,17 @@ namespace GApis.Code.BLL
 
          for (int i = 0; i < listaParameterApi.Count; i++)
          {
-            // The assignment copies the parameter value over the name slot, so each object
-            // serializes as {"valor": value}; for example value "42" gives {"valor":"42"}.
-            var valor = new
-            {
-               valor = listaParameterApi[i][1] = listaParameterApi[i][2]
-            };
-            string stringFormatoJson = Newtonsoft.Json.JsonConvert.SerializeObject(valor);
-            // Each stored parameter is added as another request-body parameter under its content
-            // type.
-            request.AddParameter(listaParameterApi[i][0], stringFormatoJson, ParameterType.RequestBody);
+            // Each stored parameter goes out under its own name, with its content type: in the
+            // query string for GET and DELETE, in the form body for POST, PUT and PATCH (where
+            // RestSharp sends the body above, when there is one, instead of the form).
+            request.AddParameter(listaParameterApi[i][1], listaParameterApi[i][2], listaParameterApi[i][0], ParameterType.GetOrPost);
          }
 
          // Transport failures do not throw here; they surface through the response status and
          // content.
          IRestResponse response = client.Execute(request);
-         retornoApiDemandaDTO.Codigo = response.StatusCode.ToString();
-         // Codigo and Status both hold the status enum name, for example "OK" rather than 200.
+         // Codigo holds the numeric status code, for example "200", and Status its name, "OK".
+         retornoApiDemandaDTO.Codigo = ((int)response.StatusCode).ToString();
          retornoApiDemandaDTO.Status = response.StatusCode.ToString();
          try
          {
@@ -130,9 +124,9 @@ namespace GApis.Code.BLL
             string stringJson = string.Empty;
             try
             {
-               // Bytes are taken as ASCII, so non-ASCII characters become '?' before the
-               // JSON-to-XML conversion; the default quotas apply.
-               XDocument retornoXml = XDocument.Load(JsonReaderWriterFactory.CreateJsonReader(System.Text.Encoding.ASCII.GetBytes(retornoApiDemandaDTO.CorpoRetorno), new XmlDictionaryReaderQuotas()));
+               // Bytes are taken as UTF-8, so accented and other non-ASCII characters reach the
+               // JSON-to-XML conversion as they are; the default quotas apply.
+               XDocument retornoXml = XDocument.Load(JsonReaderWriterFactory.CreateJsonReader(System.Text.Encoding.UTF8.GetBytes(retornoApiDemandaDTO.CorpoRetorno), new XmlDictionaryReaderQuotas()));
                retornoApiDemandaDTO.CorpoRetornoXml = retornoXml;
             }
             catch (Exception)

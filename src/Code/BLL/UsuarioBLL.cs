@@ -36,11 +36,14 @@ namespace GApis.Code.BLL
                 cmd.CommandTimeout = 0;
                 dados = new DataTable("Resultado");
                 new SqlDataAdapter(cmd).Fill(dados);
-                _minhaConexao.Dispose();
             }
             catch (Exception)
             {
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
             return dados;
 
@@ -48,7 +51,7 @@ namespace GApis.Code.BLL
 
         /// <summary>
         /// The procedure decides insert or update from IdUsuario; SenhaHash is stored as given,
-        /// with no hashing here.
+        /// with no hashing here, and an empty one on an update keeps the stored hash.
         /// </summary>
         public DataTable UsuarioSave(string _stringConnection, UsuarioDTO _usuarioDTO)
         {
@@ -72,12 +75,15 @@ namespace GApis.Code.BLL
                 cmd.CommandTimeout = 0;
                 dados = new DataTable("Resultado");
                 new SqlDataAdapter(cmd).Fill(dados);
-                _minhaConexao.Dispose();
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Erro na gravação do usuário - " + ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
             return dados;
         }
@@ -113,12 +119,15 @@ namespace GApis.Code.BLL
                 cmd.CommandTimeout = 0;
                 dados = new DataTable("Resultado");
                 new SqlDataAdapter(cmd).Fill(dados);
-                _minhaConexao.Dispose();
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Erro na pesquisa de usuário - " + ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
             return dados;
         }
@@ -143,12 +152,15 @@ namespace GApis.Code.BLL
                 cmd.CommandTimeout = 0;
                 dados = new DataTable("Resultado");
                 new SqlDataAdapter(cmd).Fill(dados);
-                _minhaConexao.Dispose();
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Erro na navegação de usuário - " + ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
             return dados;
         }
@@ -171,13 +183,16 @@ namespace GApis.Code.BLL
                 cmd.CommandTimeout = 0;
                 dados = new DataTable("Resultado");
                 new SqlDataAdapter(cmd).Fill(dados);
-                _minhaConexao.Dispose();
             }
             catch (Exception ex)
             {
                 // Says "gravação" even though this is the delete path.
                 MessageBox.Show("Erro na gravação do usuário - " + ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
+            }
+            finally
+            {
+                _minhaConexao.Dispose();
             }
             return dados;
         }

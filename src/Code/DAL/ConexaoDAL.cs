@@ -18,6 +18,7 @@ namespace GApis.Code.DAL
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString());
+                throw;
             }
         }
 
