@@ -396,22 +396,21 @@ namespace GApis
                 senha = txtSenha.Text.Trim();
 
                 HashHelperDTO hashHelper = new HashHelperDTO();
-                // The salted hash of the typed password goes into the search DTO, where it filters
-                // nothing. The stored hash is checked below against the typed password itself.
-                string senhaHashTeste = hashHelper.GerarHash(senha);
-                
+                // The search goes by login only. The stored hash is checked below against the typed
+                // password itself, with the stored salt.
+
                 // Dados de teste de consistência
                 UsuarioDTO usuarioDTOTest = new UsuarioDTO(
                     0,
                     login,
                     null,
-                    senhaHashTeste
+                    null
                     );
 
                 UsuarioBLL usuarioBLL = new UsuarioBLL();
 
-                // The filter includes login and hash, so a wrong password may return no row. In
-                // that case no message is shown and the login state is unchanged.
+                // An unknown login returns no row. In that case no message is shown and the login
+                // state is unchanged.
                 DataTable DTUsuario = usuarioBLL.UsuarioSelectAll(stringConnection, usuarioDTOTest);
 
                 if (DTUsuario != null && DTUsuario.Rows.Count > 0)

@@ -53,8 +53,8 @@ namespace GApis.Tests
             string senhaHash = hashHelper.GerarHash("segredo");
             Incluir(login, senhaHash);
 
-            // As btnSenhaValidar_Click asks: login and the typed password's hash; the hash does not filter.
-            DataRow linha = usuarioBLL.UsuarioSelectAll(StringConexao, new UsuarioDTO(0, login, null, hashHelper.GerarHash("errada"))).Rows[0];
+            // As btnSenhaValidar_Click asks: by login, then the typed password against the stored hash.
+            DataRow linha = usuarioBLL.UsuarioSelectAll(StringConexao, new UsuarioDTO(0, login, null, null)).Rows[0];
             Assert.True(hashHelper.ValidarSenha(linha["senhaHash"].ToString(), "segredo"));
             Assert.False(hashHelper.ValidarSenha(linha["senhaHash"].ToString(), "errada"));
 
